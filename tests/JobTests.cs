@@ -11,6 +11,17 @@ public class JobTests
 		return planet.renderer.material.mainTexture;
 	}
 
+	bool[] FlaresOn()
+	{
+		return new[] { scene.homeSwitch.flare1.enabled, scene.homeSwitch.flare2.enabled, scene.homeSwitch.flare3.enabled };
+	}
+
+	// fish, light shafts, background
+	bool[] Shown()
+	{
+		return new[] { scene.fish.renderer.enabled, scene.shaft.renderer.enabled, scene.back.renderer.enabled };
+	}
+
 	[Fact]
 	public void KeyPutsTextureOnPlanet2()
 	{
@@ -33,9 +44,9 @@ public class JobTests
 	public void SunColourSwitchesOneFlareOnAlone()
 	{
 		scene.Step("ChangeSunColor Col2");
-		Assert.Equal(new[] { false, true, false }, new[] { scene.homeSwitch.flare1.enabled, scene.homeSwitch.flare2.enabled, scene.homeSwitch.flare3.enabled });
+		Assert.Equal(new[] { false, true, false }, FlaresOn());
 		scene.Step("P");
-		Assert.Equal(new[] { true, false, false }, new[] { scene.homeSwitch.flare1.enabled, scene.homeSwitch.flare2.enabled, scene.homeSwitch.flare3.enabled });
+		Assert.Equal(new[] { true, false, false }, FlaresOn());
 	}
 
 	[Fact]
@@ -88,11 +99,11 @@ public class JobTests
 		scene.Step("SetFish no");
 		scene.Step("SetShaft no");
 		scene.Step("N");
-		Assert.Equal(new[] { false, false, false }, new[] { scene.fish.renderer.enabled, scene.shaft.renderer.enabled, scene.back.renderer.enabled });
+		Assert.Equal(new[] { false, false, false }, Shown());
 		scene.Step("SetFish yes");
 		scene.Step("SetShaft yes");
 		scene.Step("M");
-		Assert.Equal(new[] { true, true, true }, new[] { scene.fish.renderer.enabled, scene.shaft.renderer.enabled, scene.back.renderer.enabled });
+		Assert.Equal(new[] { true, true, true }, Shown());
 	}
 
 	[Fact]
