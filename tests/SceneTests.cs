@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // One scene a test, built and run as the example runs it; the stand-in's statics keep the tests in one class, one at a time.
-public class JobTests
+public class SceneTests
 {
 	Scene scene = new Scene();
 
